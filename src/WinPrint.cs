@@ -356,9 +356,9 @@ namespace WinPrinting
                     yLA += intOffset_Smallultra;
                     e.Graphics.DrawString("Game Name : " + _drawName, _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;
-                    e.Graphics.DrawString("Draw Time : " + _drawTime.ToString("yyyy-MM-dd hh:mm:ss"), _printFontReportDatas, Brushes.Black, xLA, yLA);
+                    e.Graphics.DrawString("Draw Time : " + _drawTime.ToString("yyyy-MM-dd hh:mm:ss tt"), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;
-                    e.Graphics.DrawString("Ticket Time : " + _ticketTime.ToString("yyyy-MM-dd hh:mm:ss"), _printFontReportDatas, Brushes.Black, xLA, yLA);
+                    e.Graphics.DrawString("Ticket Time : " + _ticketTime.ToString("yyyy-MM-dd hh:mm:ss tt"), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;
                     e.Graphics.DrawString("Total Point : " + _totalSalePoint.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;

@@ -117,8 +117,8 @@ namespace WinPrinting.Tests
                 60, Items(3), "TK5003", "logo", true));
             string[] lines = Lines(pdf);
 
-            AssertSlip(lines, "Agent : T-1003", "Game ID : 9", "Game Name : Evening Draw", "Draw Time : 2026-12-13 03:30:00",
-                "Ticket Time : 2026-12-13 03:10:00", "Total Point : 60", "Item point Item point", "N1 10 N2 20", "N3 30",
+            AssertSlip(lines, "Agent : T-1003", "Game ID : 9", "Game Name : Evening Draw", "Draw Time : 2026-12-13 03:30:00 PM",
+                "Ticket Time : 2026-12-13 03:10:00 PM", "Total Point : 60", "Item point Item point", "N1 10 N2 20", "N3 30",
                 "TK5003", "**Duplicate**");
             Assert.Equal("TK5003", Barcode(pdf));
         }
