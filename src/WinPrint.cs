@@ -338,7 +338,12 @@ namespace WinPrinting
                     yLA += intOffset_Smallultra;
                     e.Graphics.DrawString("Total Claim Point : " + _claimPoint.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;
-                    e.Graphics.DrawString("Total Commi Point : " + _totalCommiPoint.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
+                    if (_PrintOptrCommi)
+                    {
+                        e.Graphics.DrawString("Total Commi Point : " + _totalCommiPoint.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
+                        yLA += intOffset_Smallultra;
+                    }
+                    e.Graphics.DrawString("Total Bonus Point : " + _totalBonusPoint.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;
                     e.Graphics.DrawString("Total NTP : " + _totalNTP.ToString(), _printFontReportDatas, Brushes.Black, xLA, yLA);
                     yLA += intOffset_Smallultra;

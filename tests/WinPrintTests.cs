@@ -108,6 +108,11 @@ namespace WinPrinting.Tests
             AssertSlip(Lines(pdf), "RETAILER SALE REPORT", "Terminal Code : R-77", "Terminal Name : Corner Shop",
                 "Date from : 06/12/2026", "Date To : 13/12/2026", "Total Sale Point : 12000", "Total Claim Point : 8000",
                 "Total Commi Point : 600", "Total NTP : 3400", "Report Time : 2026-12-13 12:30:00 PM");
+
+            pdf = PrintSlip(() => new WinPrint().PrintSaleReport("Brand", "R-77", "Corner Shop", DrawTime.AddDays(-7), DrawTime,
+                12000, 8000, 600, 150, 3400, DrawTime.AddHours(-3), "logo", false));
+
+            Assert.DoesNotContain("Total Commi Point : 600", Lines(pdf));
         }
 
         [Fact]
