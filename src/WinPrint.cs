@@ -253,6 +253,7 @@ namespace WinPrinting
             // The logo is centred with integer arithmetic. For example, a 121-wide logo gives x =
             // (200 - 121) / 2 = 39.
             e.Graphics.DrawImage(image, (intDocumentSize - image.Width) / 2, yLA, image.Width, image.Height);
+            image.Dispose();
             yLA += intOffset_Mediumbrand;
             //End::Logo Printing
 
@@ -430,6 +431,7 @@ namespace WinPrinting
                         // Stretched to 1.2 times its width and centred. For example, a 150-wide
                         // image draws 180 wide at x = (200 - 180) / 2 = 10.
                         e.Graphics.DrawImage(_BarCodeImage, ((intDocumentSize - (_BarCodeImage.Width * 1.2f)) / 2), yLA, _BarCodeImage.Width * 1.2f, _BarCodeImage.Height);
+                        _BarCodeImage.Dispose();
                         // Moves past the bars plus a gap before the human-readable barcode text.
                         yLA += intBarcodeHeight + intOffset_Small;
 
