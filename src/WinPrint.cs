@@ -243,7 +243,7 @@ namespace WinPrinting
             #region "Common Printing"
 
             //Begin::Slogan Printing
-            stringSize = e.Graphics.MeasureString("For Amusement Only", _printFontSmall);
+            stringSize = e.Graphics.MeasureString("For Amusement Only", _printFontReportDatas);
             e.Graphics.DrawString("For Amusement Only", _printFontReportDatas, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, yLA);
             yLA += intOffset_Smallultra;
             //End::Slogan Printing
@@ -319,7 +319,7 @@ namespace WinPrinting
 
                 case ReportType.ReportPrint:
                     //Begin::Report name printing
-                    stringSize = e.Graphics.MeasureString("RETAILER SALE REPORT", _printFontReportName);
+                    stringSize = e.Graphics.MeasureString("RETAILER SALE REPORT", _printFontReportDatas);
                     e.Graphics.DrawString("RETAILER SALE REPORT", _printFontReportDatas, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, yLA);
                     yLA += intOffset_Smallultra;
                     //End::Report name printing
