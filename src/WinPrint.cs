@@ -80,7 +80,7 @@ namespace WinPrinting
         private Font _printFontDetailsData = new Font("Arial", 9, FontStyle.Bold);
         private Font _printFontReportDatasBold = new Font("Arial", 9, FontStyle.Bold);
         private Font _printFontSmall = new Font("Arial", 7, FontStyle.Bold);
-        private Font _printBarcode = new Font("Arial", 9, FontStyle.Regular);
+        private Font _printFontBarcode = new Font("Arial", 9, FontStyle.Regular);
         private Font _printFontHeaderbrandtwo = new Font("Arial", 9, FontStyle.Regular);
 
         //end
@@ -423,11 +423,11 @@ namespace WinPrinting
                     //*************** Barcode Printing *********************
                     if (!string.IsNullOrEmpty(_barcode))
                     {
-                        BarcodeDraw BarCode = BarcodeDrawFactory.GetSymbology(BarcodeSymbology.Code128);
+                        BarcodeDraw barcodeDraw = BarcodeDrawFactory.GetSymbology(BarcodeSymbology.Code128);
 
                         // Code128 image with bars intOffset height tall. Its width depends on the
                         // length of the text.
-                        Image _BarCodeImage = BarCode.Draw(_barcode, intBarcodeHeight);
+                        Image _BarCodeImage = barcodeDraw.Draw(_barcode, intBarcodeHeight);
                         // Stretched to 1.2 times its width and centred. For example, a 150-wide
                         // image draws 180 wide at x = (200 - 180) / 2 = 10.
                         e.Graphics.DrawImage(_BarCodeImage, ((intDocumentSize - (_BarCodeImage.Width * 1.2f)) / 2), yLA, _BarCodeImage.Width * 1.2f, _BarCodeImage.Height);
@@ -435,8 +435,8 @@ namespace WinPrinting
                         // Moves past the bars plus a gap before the human-readable barcode text.
                         yLA += intBarcodeHeight + intOffset_Small;
 
-                        SizeF _stringSizeH = e.Graphics.MeasureString(_barcode, _printBarcode);
-                        e.Graphics.DrawString(_barcode, _printBarcode, Brushes.Black, (intDocumentSize - _stringSizeH.Width) / 2, yLA);
+                        SizeF _stringSizeH = e.Graphics.MeasureString(_barcode, _printFontBarcode);
+                        e.Graphics.DrawString(_barcode, _printFontBarcode, Brushes.Black, (intDocumentSize - _stringSizeH.Width) / 2, yLA);
 
                         yLA += intOffset_Smallultra;
                     }
