@@ -371,7 +371,7 @@ namespace WinPrinting
 
                     // Column x positions with xLA = 10: two-up layout at 10, 60, 110, 160; single
                     // layout with Item at 10 and point at 110.
-                    int _Width = 50; int _height = 15;
+                    int _Width = 50;
                     if (_DoubleRow)
                     {
                         e.Graphics.DrawString("Item", _printFontReportDatas, Brushes.Black, xLA, yLA);
@@ -435,8 +435,8 @@ namespace WinPrinting
                         // Moves past the bars plus a gap before the human-readable barcode text.
                         yLA += intBarcodeHeight + intOffset_Small;
 
-                        SizeF _stringSizeH = e.Graphics.MeasureString(_barcode, _printFontBarcode);
-                        e.Graphics.DrawString(_barcode, _printFontBarcode, Brushes.Black, (intDocumentSize - _stringSizeH.Width) / 2, yLA);
+                        stringSize = e.Graphics.MeasureString(_barcode, _printFontBarcode);
+                        e.Graphics.DrawString(_barcode, _printFontBarcode, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, yLA);
 
                         yLA += intOffset_Smallultra;
                     }
@@ -445,8 +445,8 @@ namespace WinPrinting
                     // barcode was given.
                     if (_DuplicatePrint)
                     {
-                        SizeF stringSizeX = e.Graphics.MeasureString("**Duplicate**", _printFontSmall);
-                        e.Graphics.DrawString("**Duplicate**", _printFontSmall, Brushes.Black, (intDocumentSize - stringSizeX.Width) / 2, yLA);
+                        stringSize = e.Graphics.MeasureString("**Duplicate**", _printFontSmall);
+                        e.Graphics.DrawString("**Duplicate**", _printFontSmall, Brushes.Black, (intDocumentSize - stringSize.Width) / 2, yLA);
                     }
                     //End::Datas Printing
 
