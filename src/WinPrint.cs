@@ -425,7 +425,7 @@ namespace WinPrinting
                     {
                         BarcodeDraw barcodeDraw = BarcodeDrawFactory.GetSymbology(BarcodeSymbology.Code128);
 
-                        // Code128 image with bars intOffset height tall. Its width depends on the
+                        // Code128 image with bars intBarcodeHeight tall. Its width depends on the
                         // length of the text.
                         Image _BarCodeImage = barcodeDraw.Draw(_barcode, intBarcodeHeight);
                         // Stretched to 1.2 times its width and centred. For example, a 150-wide
